@@ -5,14 +5,12 @@ using System.Web.UI.WebControls;
 using System.Web.SessionState;
 using Jalsano.TDS.BusinessObjects;
 using Jalsano.TDS.BusinessLayer.Facade;
-using Jalsano.TDS.BusinessLayer.Reports.Forms;
 using System.Data;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Configuration;
 using System.Data.SqlClient;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Jalsano.TDS.BusinessLayer.Reports.Forms.From27EQ;
 using Jalsano.Framework;
 
 /// <summary>

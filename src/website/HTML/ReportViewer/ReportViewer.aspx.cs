@@ -1,8 +1,5 @@
 using Jalsano.Framework;
-using Jalsano.Security;
 using Jalsano.TDS.BusinessObjects;
-using Jalsano.TDS.Facade;
-using Jalsano.WebLicense;
 using CrystalDecisions.CrystalReports.Engine;
 
 public partial class ReportViewer_ReportViewer : BasePage, System.Web.SessionState.IRequiresSessionState

@@ -1,0 +1,11 @@
+using System.Web.UI;
+
+namespace Jalsano.Framework
+{
+    /// <summary>
+    /// The base of the application's pages.
+    /// </summary>
+    public class BasePage : Page
+    {
+    }
+}
