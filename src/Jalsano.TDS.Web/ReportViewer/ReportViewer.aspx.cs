@@ -35,7 +35,10 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     /// <param name="e">An EventArgs object containing the event data</param>
     protected void Page_Load(object sender, EventArgs e)
     {
-
+        if (!IsPostBack)
+        {
+            hdnFinYear.Value = SessionHelper.Current.FinYear;
+        }
     }
 
     #endregion
