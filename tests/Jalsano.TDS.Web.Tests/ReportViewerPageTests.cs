@@ -39,13 +39,13 @@ public class SiteFixture : IDisposable
 
         using (HttpClient client = new HttpClient())
         {
-            for (DateTime until = DateTime.Now.AddSeconds(120); ; Thread.Sleep(500))
+            for (DateTime until = DateTime.Now.AddSeconds(120); DateTime.Now < until; Thread.Sleep(500))
             {
                 try
                 {
                     if (client.GetAsync(PageUrl).Result.StatusCode == HttpStatusCode.OK) break;
                 }
-                catch (AggregateException) when (DateTime.Now < until)
+                catch (AggregateException)
                 {
                 }
             }
