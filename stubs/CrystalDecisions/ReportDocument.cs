@@ -29,14 +29,15 @@ namespace CrystalDecisions.CrystalReports.Engine
             get { return _database; }
         }
 
+        /// <summary>
+        /// The stand-in opens no report, so there is nothing to close or release.
+        /// </summary>
         public void Close()
         {
-            _subreports.Clear();
         }
 
         public void Dispose()
         {
-            Close();
         }
     }
 
