@@ -21,9 +21,9 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     #region Private Variables
     private string _rate = string.Empty;  
     public string newConstring = string.Empty;
-    private static string fromqDate = "";
-    private static string toqDate = "";
-    private static int month = 0;
+    private string fromqDate = "";
+    private string toqDate = "";
+    private int month = 0;
     private static char blankSpace = ' ';
     #endregion
 
