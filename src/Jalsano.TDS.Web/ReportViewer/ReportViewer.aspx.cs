@@ -10,7 +10,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Configuration;
 using System.Data.SqlClient;
 using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 using Jalsano.Framework;
 
 /// <summary>
@@ -72,7 +71,7 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     }
     #endregion
     /// <summary>
-    /// PageUnload for CrystalReports Closes the __reportDocument object used.
+    /// PageUnload for CrystalReports Closes the _reportDocument object used.
     /// </summary>
     protected void Page_UnLoad(object sender, EventArgs e)
     {
@@ -87,18 +86,18 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     /// <summary>
     /// Sets the connection string for Main/Default report document data source
     /// </summary>
-    /// <param name="_reportDocument"></param>
-    private void SetConnectionSettings(ReportDocument _reportDocument)
+    /// <param name="reportDocument"></param>
+    private void SetConnectionSettings(ReportDocument reportDocument)
     {
-        SetConnectionSettings(_reportDocument, true);      
+        SetConnectionSettings(reportDocument, true);      
     }
 
     /// <summary>
     /// Sets the connection string for Report document data source
     /// </summary>
-    /// <param name="_reportDocument">report document for which the datasource has to be set</param>
+    /// <param name="reportDocument">report document for which the datasource has to be set</param>
     /// <param name="hasMainDataSource">true to set the connections for the main report document else false for subreport</param>
-    private void SetConnectionSettings(ReportDocument _reportDocument, bool hasMainDataSource)
+    private void SetConnectionSettings(ReportDocument reportDocument, bool hasMainDataSource)
     {
         #region For single database
         string serverName = string.Empty;
@@ -107,7 +106,7 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
         string password = string.Empty;
         bool integratedSecurity = true;
         string ConnectionString = string.Empty;
-        string provider = ConfigurationManager.AppSettings["DataProvider"].ToString();
+        string provider = ConfigurationManager.AppSettings["DataProvider"];
 
         switch (provider)
         {
@@ -136,13 +135,13 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
         {
             if (hasMainDataSource)
             {
-                _reportDocument.DataSourceConnections[0].SetConnection(serverName, databaseName, integratedSecurity);
+                reportDocument.DataSourceConnections[0].SetConnection(serverName, databaseName, integratedSecurity);
             }
             else
             {
-                for (int i = 0, nSubreports = _reportDocument.Subreports.Count; i < nSubreports; i++)
+                for (int i = 0, nSubreports = reportDocument.Subreports.Count; i < nSubreports; i++)
                 {
-                    _reportDocument.Subreports[i].DataSourceConnections[0].SetConnection(serverName, databaseName, integratedSecurity);
+                    reportDocument.Subreports[i].DataSourceConnections[0].SetConnection(serverName, databaseName, integratedSecurity);
                 }
             }
         }
@@ -150,19 +149,19 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
         {
             if (hasMainDataSource)
             {
-                _reportDocument.DataSourceConnections[0].SetConnection(serverName, databaseName, userId, password);
+                reportDocument.DataSourceConnections[0].SetConnection(serverName, databaseName, userId, password);
             }
             else
             {
-                for (int i = 0, nSubreports = _reportDocument.Subreports.Count; i < nSubreports; i++)
+                for (int i = 0, nSubreports = reportDocument.Subreports.Count; i < nSubreports; i++)
                 {
-                    _reportDocument.Subreports[i].DataSourceConnections[0].SetConnection(serverName, databaseName, userId, password);
+                    reportDocument.Subreports[i].DataSourceConnections[0].SetConnection(serverName, databaseName, userId, password);
                 }
             }
 
         }
         
-        foreach (CrystalDecisions.CrystalReports.Engine.Table aTable in _reportDocument.Database.Tables)
+        foreach (CrystalDecisions.CrystalReports.Engine.Table aTable in reportDocument.Database.Tables)
         {
             TableLogOnInfo tableLogonInfo = new TableLogOnInfo();
             tableLogonInfo.ConnectionInfo = new ConnectionInfo();
@@ -182,8 +181,7 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     /// </summary>
     private string GetDeductor()
     {        
-        List<Deductor> deductor = new List<Deductor>();
-        deductor = new DeductorFacade().GetDeductorsDetail(SessionHelper.Current.SelectedBranchID,1);
+        List<Deductor> deductor = new DeductorFacade().GetDeductorsDetail(SessionHelper.Current.SelectedBranchID,1);
         string branchCode = new CompanyFacade().GetCompanyBranch(SessionHelper.Current.SelectedBranchID).Code;
         return "Name: " + deductor[0].DeductorName + ";  Branch: " + SessionHelper.Current.BranchName + "(" + branchCode + ")" + ";  TAN: " + deductor[0].TAN;
     }
@@ -221,11 +219,11 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     /// <summary>
     /// Set the date range for the quarter
     /// </summary>
-    /// <param name="str"></param>
-    private void SetQuarterDate(string str)
+    /// <param name="quarter"></param>
+    private void SetQuarterDate(string quarter)
     {
 
-        switch (str)
+        switch (quarter)
         {
             case "1":
                 fromqDate = "01/Apr/" + hdnFinYear.Value;
@@ -323,12 +321,12 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
     /// <summary>
     /// Creates folder if folder does not exist.
     /// </summary>
-    /// <param name="fielPath"></param>
-    private void CreateFolder(string fielPath)
+    /// <param name="folderPath"></param>
+    private void CreateFolder(string folderPath)
     {
-        if (!System.IO.Directory.Exists(fielPath))
+        if (!System.IO.Directory.Exists(folderPath))
         {
-            System.IO.Directory.CreateDirectory(fielPath);
+            System.IO.Directory.CreateDirectory(folderPath);
         }
     }
 
@@ -372,7 +370,7 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
             }
         }
 
-        return strTaxApplicable.ToString();
+        return strTaxApplicable;
     }
     /// <summary>
     /// To Get Type of Payment
@@ -440,9 +438,9 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
             configMap.ExeConfigFilename = path + "\\web.config";
 
             System.Configuration.Configuration configFile = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
-            string _connectionString = configFile.ConnectionStrings.ConnectionStrings["System.Data.SqlClient"].ConnectionString;
+            string connectionString = configFile.ConnectionStrings.ConnectionStrings["System.Data.SqlClient"].ConnectionString;
             string database = string.Empty;
-            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(_connectionString);
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connectionString);
             if (ConfigurationManager.AppSettings["GrievanceAddressalDataBase"] != null)
             {
                 database = ConfigurationManager.AppSettings["GrievanceAddressalDataBase"];
@@ -450,7 +448,7 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
                 if (database != "")
                 {
 
-                    newConstring = _connectionString;
+                    newConstring = connectionString;
 
                     int i = newConstring.LastIndexOf("initial catalog=");
                     newConstring = newConstring.Substring(0, i);
@@ -458,9 +456,9 @@ public partial class ReportViewer_ReportViewer : BasePage,IRequiresSessionState
                 }
             }          
             
-            bool _canConnect = new UserFacade().GetDataBaseExist(newConstring, database);
+            bool canConnect = new UserFacade().GetDataBaseExist(newConstring, database);
 
-            if (_canConnect == false)
+            if (canConnect == false)
             {
                 return false;
             }
